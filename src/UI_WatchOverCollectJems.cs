@@ -49,11 +49,10 @@ public class UI_WatchOverCollectJems : MyDialog
 		for(int i = 1; i <= 10; ++i)
 		{
 			yield return StartCoroutine (MoveObject (MoveInGem_A.transform, pointA, pointB, 0.1f));
-			// The text is read before this step's +5, so it ends 5 below the stored total (45
-			// shown out of 50 added).
+			// This step's +5 is saved first, so the text shows the stored total.
+			UI_ScoreDisplayController.Instance.IncreaseJemsCount (5);
 			int total_jems = PlayerPrefManager.Instance.GetTotalJems();
 			MoveOut_TotalJems_Text.text = "" + total_jems;
-			UI_ScoreDisplayController.Instance.IncreaseJemsCount (5);
 		}
 		PlayWatchOverCollectJemsPanelFadeOutAnimation ();
 		Invoke ("MakeADelay_ToDisableDialog", 1.0f);
