@@ -38,5 +38,8 @@ public static class Game
 		return output.ToString();
 	}
 
+	/// <summary>The indices of the active canvases or dialogs.</summary>
+	public static int[] Shown(List<GameObject> list) => Enumerable.Range(0, list.Count).Where(i => list[i].activeSelf).ToArray();
+
 	public static T[] Active<T>() where T : UnityEngine.Object => UnityEngine.Object.FindObjectsOfType(typeof(T), false).Cast<T>().ToArray();
 }
