@@ -13,6 +13,7 @@ public class UI_UseJemsToPlayAgainController : MyDialog
 	public GameObject DestinationPoint_B;
 	public GameObject MoveInGem_A;
 	public Text	     requiredJemCount;
+	bool isUsingJems;
 
 	void Awake()
 	{
@@ -24,6 +25,7 @@ public class UI_UseJemsToPlayAgainController : MyDialog
 	}
 	
 	public override void ShowDialog () {
+		isUsingJems = false;
 		UseJemsToPlayAgainAnimation.enabled = false;
 		requiredJemCount.text = "" + PointsManager.Instance.getRequiredJemsToPlayAgain();
 		PlayGameOverUseJemsToPlayAgainFadeInAnimation ();
@@ -41,12 +43,16 @@ public class UI_UseJemsToPlayAgainController : MyDialog
 		
 	public void OnClickYes_UseGems()
 	{
+		// A second tap while the gems are being taken would take them again.
+		if (isUsingJems)
+			return;
 		//validate - if the user is not having enough jems then ask him to watch video or wait
 		int totalJems = PlayerPrefManager.Instance.GetTotalJems ();	
 		// Compared against the saved total, not the gems shown on screen.
 		if (totalJems < PointsManager.Instance.getRequiredJemsToPlayAgain ()) {
 			UI_Manager.Instance.ShowDialog (2);
 		} else {
+			isUsingJems = true;
 			SoundManager.Instance.PlayButtonClickAudio ();
 			StartCoroutine (StartJem_MoveInAnimation ());
 		}

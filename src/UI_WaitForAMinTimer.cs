@@ -40,16 +40,15 @@ public class UI_WaitForAMinTimer : MyDialog
 		while (m_WaitTime >= 1)
 		{
 			--m_WaitTime;
-			if (m_WaitTime > 60)
+			if (m_WaitTime >= 60)
 			{
 				int min = (m_WaitTime/60);
-				// Seconds are m_WaitTime-60, which is right only below 120, e.g. 75 shows "1:15".
-				// Values of 60 or less show unpadded, e.g. "00:5".
-				WaitTimerText.text = "" + min + ":" +(m_WaitTime-60);
+				// Seconds in two digits, e.g. 65 shows "1:05" and 60 "1:00".
+				WaitTimerText.text = "" + min + ":" + (m_WaitTime%60).ToString("00");
 			}
 			else
 			{
-				WaitTimerText.text = "00:" + m_WaitTime;
+				WaitTimerText.text = "00:" + m_WaitTime.ToString("00");
 			}
 			yield return new WaitForSeconds(1f);
 		}

@@ -13,6 +13,7 @@ public class UI_WatchOverCollectJems : MyDialog
 	public Text	MoveOut_TotalJems_Text;
 	public GameObject DestinationPoint_B;
 	public GameObject MoveInGem_A;
+	bool isCollectingJems;
 
 
 	void Awake()
@@ -22,6 +23,7 @@ public class UI_WatchOverCollectJems : MyDialog
 	
 	public override void ShowDialog () {
 		Debug.Log ("UI_WatchOverCollectJems - ShowDialog");
+		isCollectingJems = false;
 		int total_jems = PlayerPrefManager.Instance.GetTotalJems ();
 		MoveOut_TotalJems_Text.text = ""+total_jems;
 		WatchOverCollectJemsAnimation.enabled = false;
@@ -39,6 +41,10 @@ public class UI_WatchOverCollectJems : MyDialog
 	}
 	
 	public void OnClickCollectJems() {
+		// The gems of one video are collected once.
+		if (isCollectingJems)
+			return;
+		isCollectingJems = true;
 		StartCoroutine (StartJem_MoveInAnimation ());
 	}
 

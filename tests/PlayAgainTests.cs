@@ -16,7 +16,8 @@ public class PlayAgainTests
 		Game.Start();
 		Game.Run(PlayAgain(500));
 		Assert.Equal("10", UI_UseJemsToPlayAgainController.Instance.requiredJemCount.text);
-		Game.Run("click UI_UseJemsToPlayAgainController.OnClickYes_UseGems", "run 0.5");
+		// A quick second tap takes nothing more.
+		Game.Run("click UI_UseJemsToPlayAgainController.OnClickYes_UseGems", "run 0.1", "click UI_UseJemsToPlayAgainController.OnClickYes_UseGems", "run 0.4");
 		Assert.Equal(8, PlayerPrefManager.Instance.GetTotalJems());
 		Game.Run("run 3");
 		Assert.Equal(2, PlayerPrefManager.Instance.GetTotalJems());
@@ -52,7 +53,7 @@ public class PlayAgainTests
 		Game.Run("run 15.5");
 		Assert.Equal("1:15", timer.text);
 		Game.Run("run 74");
-		Assert.Equal("00:1", timer.text);
+		Assert.Equal("00:01", timer.text);
 		Assert.False(dialog.NoJems_WaitOverPlayAgainPanel.activeSelf);
 		Game.Run("run 2");
 		Assert.True(dialog.NoJems_WaitOverPlayAgainPanel.activeSelf);
@@ -76,7 +77,8 @@ public class PlayAgainTests
 		Text count = UI_WatchOverCollectJems.Instance.MoveOut_TotalJems_Text;
 		Assert.Equal("2", count.text);
 
-		Game.Run("click UI_WatchOverCollectJems.OnClickCollectJems", "run 0.15");
+		// A quick second tap collects nothing more.
+		Game.Run("click UI_WatchOverCollectJems.OnClickCollectJems", "run 0.05", "click UI_WatchOverCollectJems.OnClickCollectJems", "run 0.1");
 		Assert.Equal("7", count.text);
 		Game.Run("run 1.5");
 		Assert.Equal("52", count.text);
