@@ -119,7 +119,7 @@ public class BlockManager : MonoBehaviour
 			}
 
 			//save it in scene
-			MyBlock block = Instantiate (m_Block_Set[Index++], pos, Quaternion.identity) as MyBlock;
+			MyBlock block = Instantiate (m_Block_Set[Index++], pos, Quaternion.identity);
 			block.gameObject.SetActive(true);
 			//save it in List
 			m_Block_Queue.Add (block);

@@ -69,7 +69,7 @@ public class ObjectManager : MonoBehaviour
 			{
 				pos.x = m_Object_Queue[m_Object_Queue.Count-1].getObjectLength();
 			}
-			MyObject obj = Instantiate (m_Object_Set[Index++], pos, Quaternion.identity) as MyObject;
+			MyObject obj = Instantiate (m_Object_Set[Index++], pos, Quaternion.identity);
 			obj.MyIndex = NextMyIndex++;
 			obj.gameObject.SetActive(true);
 			m_Object_Queue.Add (obj);
